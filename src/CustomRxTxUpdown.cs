@@ -4,6 +4,8 @@ namespace CustomRxTxUpdown
 {
 	public partial class CustomRxTxUpdown : CustomNumericUpDown.CustomNumericUpDown
 	{
+		private const int TIME1 = 1000000;
+
 		public CustomRxTxUpdown() : base()
 		{
 			DecimalPlaces = 6;
