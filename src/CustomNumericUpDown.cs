@@ -54,7 +54,7 @@ namespace CustomNumericUpDown
 		private void ApplyIncrement(int direction)
 		{
 			decimal outputValue = Value;
-			IncrementValue(Value, direction, ref outputValue);
+			IncrementValue(outputValue, direction, ref outputValue);
 			Value = Math.Max(Minimum, Math.Min(Maximum, outputValue));
 		}
 	}
