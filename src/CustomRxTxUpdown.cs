@@ -21,8 +21,8 @@ namespace CustomRxTxUpdown
 			{
 				case 0:
 					// Math.Abs drops the sign, so negative input yields a non-negative result.
-					counter = (long)Math.Abs((inputValue * (decimal)TIME1 / 5m));
-					outputValue = (decimal)counter * 5m / (decimal)TIME1;
+					counter = (long)Math.Abs(inputValue * TIME1 / 5m);
+					outputValue = counter * 5m / TIME1;
 					break;
 				case 1:
 					// Floor then plus one makes an on-grid value move a whole step up, while an
